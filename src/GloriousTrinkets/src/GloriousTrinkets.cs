@@ -37,6 +37,7 @@ namespace GloriousTrinkets
         }
 
         private readonly Harmony _harmony = new(ModGUID);
+        private FileSystemWatcher _watcher = null!;
         private static ConfigEntry<Toggle> _serverConfigLocked = null!;
         private static ConfigEntry<Toggle> _recipeIsActiveConfig = null!;
 
@@ -740,6 +741,7 @@ namespace GloriousTrinkets
             watcher.IncludeSubdirectories = true;
             watcher.SynchronizingObject = ThreadingHelper.SynchronizingObject;
             watcher.EnableRaisingEvents = true;
+            _watcher = watcher;
         }
 
         private void ReadConfigValues(object sender, FileSystemEventArgs e)
