@@ -13,14 +13,14 @@ namespace GloriousTrinkets.Tests
 {
     public class HostedPlugin
     {
-        public readonly StringWriter Log = new();
+        private readonly StringWriter _log = new();
         public readonly GloriousTrinketsPlugin Plugin;
         public readonly string ConfigFile;
         public readonly string ConfigAfterAwake;
 
         public HostedPlugin()
         {
-            Console.SetOut(Log);
+            Console.SetOut(_log);
             Paths.ConfigPath = Directory.CreateTempSubdirectory().FullName;
             Plugin = new();
             Plugin.Awake();
@@ -37,7 +37,7 @@ namespace GloriousTrinkets.Tests
             {
                 lock (Console.Out)
                 {
-                    return Log.ToString();
+                    return _log.ToString();
                 }
             }
         }
