@@ -117,21 +117,21 @@ namespace GloriousTrinkets
          
             #region RedRing
 
-            Item RingOfTwilight = new Item("glorioustrinkets", "TrinketRedRing_CT");
-            RingOfTwilight.Name.English("Ancient Blood Ring");
-            RingOfTwilight.Description.English("The blood of an archdevil runs through this ring, using it could be beneficial.");
-            RingOfTwilight.Crafting.Add(CraftingTable.ArtisanTable, 1);
-            RingOfTwilight.RequiredItems.Add("Bronze", 10);
-            RingOfTwilight.RequiredItems.Add("TrophySeeker", 5);
-            RingOfTwilight.RequiredItems.Add("Bloodbag", 10);
-            RingOfTwilight.RequiredItems.Add("GiantBloodSack", 10);
-            RingOfTwilight.RequiredUpgradeItems.Add("StarCrystal_CE", 1);
-            RingOfTwilight.RequiredUpgradeItems.Add("MoonCrystal_CE", 1);
-            RingOfTwilight.CraftAmount = 1;
-            RingOfTwilight.Trade.Price = 0;
-            RingOfTwilight.Trade.Stack = 0;
-            RingOfTwilight.Trade.RequiredGlobalKey = "defeated_bonemass";
-            RingOfTwilight.Trade.Trader = Trader.None;
+            Item RingOfBlood = new Item("glorioustrinkets", "TrinketRedRing_CT");
+            RingOfBlood.Name.English("Ancient Blood Ring");
+            RingOfBlood.Description.English("The blood of an archdevil runs through this ring, using it could be beneficial.");
+            RingOfBlood.Crafting.Add(CraftingTable.ArtisanTable, 1);
+            RingOfBlood.RequiredItems.Add("Bronze", 10);
+            RingOfBlood.RequiredItems.Add("TrophySeeker", 5);
+            RingOfBlood.RequiredItems.Add("Bloodbag", 10);
+            RingOfBlood.RequiredItems.Add("GiantBloodSack", 10);
+            RingOfBlood.RequiredUpgradeItems.Add("StarCrystal_CE", 1);
+            RingOfBlood.RequiredUpgradeItems.Add("MoonCrystal_CE", 1);
+            RingOfBlood.CraftAmount = 1;
+            RingOfBlood.Trade.Price = 0;
+            RingOfBlood.Trade.Stack = 0;
+            RingOfBlood.Trade.RequiredGlobalKey = "defeated_bonemass";
+            RingOfBlood.Trade.Trader = Trader.None;
             
             #endregion
         
@@ -588,36 +588,36 @@ namespace GloriousTrinkets
 
             #region Emperor's Sheath
 
-            Item UtilitySideJian = new Item("glorioustrinkets", "UtilityBackJian_CT");
-            UtilitySideJian.Name.English("Emperor's Sheath");
-            UtilitySideJian.Description.English("The sheathed jian of a long dead conquerer.");
-            UtilitySideJian.Crafting.Add(CraftingTable.Forge, 1);
-            UtilitySideJian.RequiredItems.Add("Iron", 15);
-            UtilitySideJian.RequiredItems.Add("JuteRed", 10);
-            UtilitySideJian.RequiredItems.Add("RoundLog", 5);
-            UtilitySideJian.RequiredItems.Add("CultistClaw_CE", 5);
-            UtilitySideJian.CraftAmount = 1;
-            UtilitySideJian.Trade.Price = 0;
-            UtilitySideJian.Trade.Stack = 0;
-            UtilitySideJian.Trade.RequiredGlobalKey = "defeated_bonemass";
-            UtilitySideJian.Trade.Trader = Trader.None;
+            Item UtilityBackJian = new Item("glorioustrinkets", "UtilityBackJian_CT");
+            UtilityBackJian.Name.English("Emperor's Sheath");
+            UtilityBackJian.Description.English("The sheathed jian of a long dead conquerer.");
+            UtilityBackJian.Crafting.Add(CraftingTable.Forge, 1);
+            UtilityBackJian.RequiredItems.Add("Iron", 15);
+            UtilityBackJian.RequiredItems.Add("JuteRed", 10);
+            UtilityBackJian.RequiredItems.Add("RoundLog", 5);
+            UtilityBackJian.RequiredItems.Add("CultistClaw_CE", 5);
+            UtilityBackJian.CraftAmount = 1;
+            UtilityBackJian.Trade.Price = 0;
+            UtilityBackJian.Trade.Stack = 0;
+            UtilityBackJian.Trade.RequiredGlobalKey = "defeated_bonemass";
+            UtilityBackJian.Trade.Trader = Trader.None;
             #endregion
 
             #region Thorncrest Sheath
 
-            Item UtilitySideKatana = new Item("glorioustrinkets", "UtilityBackKatana_CT");
-            UtilitySideKatana.Name.English("Thorncrest Sheath");
-            UtilitySideKatana.Description.English("A cursed frozen sheath, its mere presence makes you uneasy...");
-            UtilitySideKatana.Crafting.Add(CraftingTable.BlackForge, 1);
-            UtilitySideKatana.RequiredItems.Add("FlametalNew", 15);
-            UtilitySideKatana.RequiredItems.Add("Blackwood", 10);
-            UtilitySideKatana.RequiredItems.Add("GemstoneBlue", 1);
-            UtilitySideKatana.RequiredItems.Add("DragonTear", 5);
-            UtilitySideKatana.CraftAmount = 1;
-            UtilitySideKatana.Trade.Price = 0;
-            UtilitySideKatana.Trade.Stack = 0;
-            UtilitySideKatana.Trade.RequiredGlobalKey = "defeated_bonemass";
-            UtilitySideKatana.Trade.Trader = Trader.None;
+            Item UtilityBackKatana = new Item("glorioustrinkets", "UtilityBackKatana_CT");
+            UtilityBackKatana.Name.English("Thorncrest Sheath");
+            UtilityBackKatana.Description.English("A cursed frozen sheath, its mere presence makes you uneasy...");
+            UtilityBackKatana.Crafting.Add(CraftingTable.BlackForge, 1);
+            UtilityBackKatana.RequiredItems.Add("FlametalNew", 15);
+            UtilityBackKatana.RequiredItems.Add("Blackwood", 10);
+            UtilityBackKatana.RequiredItems.Add("GemstoneBlue", 1);
+            UtilityBackKatana.RequiredItems.Add("DragonTear", 5);
+            UtilityBackKatana.CraftAmount = 1;
+            UtilityBackKatana.Trade.Price = 0;
+            UtilityBackKatana.Trade.Stack = 0;
+            UtilityBackKatana.Trade.RequiredGlobalKey = "defeated_bonemass";
+            UtilityBackKatana.Trade.Trader = Trader.None;
             #endregion
 
             #endregion
@@ -661,20 +661,20 @@ namespace GloriousTrinkets
             #endregion
             #region Tome 5
 
-            Item StarsTome = new Item("glorioustrinkets", "UtilityHolyTome_CT");
-            StarsTome.Name.English("Heavenly Spear Techniques");
-            StarsTome.Description.English(
+            Item HolyTome = new Item("glorioustrinkets", "UtilityHolyTome_CT");
+            HolyTome.Name.English("Heavenly Spear Techniques");
+            HolyTome.Description.English(
                 "A tome beholding knowledge of the light, and how to vanquish evil.");
-            StarsTome.Crafting.Add(CraftingTable.ArtisanTable, 1);
-            StarsTome.RequiredItems.Add("PageArcaneDO", 10);
-            StarsTome.RequiredItems.Add("Dandelion", 30);
-            StarsTome.RequiredItems.Add("Ectoplasm", 10);
-            StarsTome.RequiredItems.Add("TrophyWraith", 1);
-            StarsTome.CraftAmount = 1;
-            StarsTome.Trade.Price = 0;
-            StarsTome.Trade.Stack = 0;
-            StarsTome.Trade.RequiredGlobalKey = "defeated_bonemass";
-            StarsTome.Trade.Trader = Trader.None;
+            HolyTome.Crafting.Add(CraftingTable.ArtisanTable, 1);
+            HolyTome.RequiredItems.Add("PageArcaneDO", 10);
+            HolyTome.RequiredItems.Add("Dandelion", 30);
+            HolyTome.RequiredItems.Add("Ectoplasm", 10);
+            HolyTome.RequiredItems.Add("TrophyWraith", 1);
+            HolyTome.CraftAmount = 1;
+            HolyTome.Trade.Price = 0;
+            HolyTome.Trade.Stack = 0;
+            HolyTome.Trade.RequiredGlobalKey = "defeated_bonemass";
+            HolyTome.Trade.Trader = Trader.None;
 
             #endregion
             #region Tome 3
