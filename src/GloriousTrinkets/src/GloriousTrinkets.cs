@@ -52,9 +52,9 @@ namespace GloriousTrinkets
             ConfigSync.AddLockingConfigEntry(_serverConfigLocked);
             
             
-            //This starts the poop trinket code
+            //This starts the blunt trinket code
 
-            #region Poop
+            #region Blunt
 
             Item BluntTrinket = new Item("glorioustrinkets", "TrinketBlunt_CT");
             BluntTrinket.Name.English("The Temu Toker");
@@ -641,7 +641,7 @@ namespace GloriousTrinkets
             SolarisLunaris.Trade.Trader = Trader.None;
             #endregion
 
-            #region Tome 2
+            #region Sun Tome
 
             Item UtilitySunTome = new Item("glorioustrinkets", "UtilitySunTome_CT");
             UtilitySunTome.Name.English("Tome of the Boundless Stars");
@@ -659,7 +659,7 @@ namespace GloriousTrinkets
             UtilitySunTome.Trade.Trader = Trader.None;
 
             #endregion
-            #region Tome 5
+            #region Holy Tome
 
             Item HolyTome = new Item("glorioustrinkets", "UtilityHolyTome_CT");
             HolyTome.Name.English("Heavenly Spear Techniques");
@@ -677,7 +677,7 @@ namespace GloriousTrinkets
             HolyTome.Trade.Trader = Trader.None;
 
             #endregion
-            #region Tome 3
+            #region Soul Tome
 
             Item SoulstealerSecrets = new Item("glorioustrinkets", "UtilitySoulTome_CT");
             SoulstealerSecrets.Name.English("Soulstealer's Secrets");
@@ -696,7 +696,7 @@ namespace GloriousTrinkets
 
             #endregion
 
-            #region Tome 4
+            #region Slayer Tome
 
             Item BladeEnchants = new Item("glorioustrinkets", "UtilitySlayerTome_CT");
             BladeEnchants.Name.English("Teachings of the Slayer");
